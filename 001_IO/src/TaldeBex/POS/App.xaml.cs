@@ -1,0 +1,6 @@
+namespace TaldeBex.POS
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}
