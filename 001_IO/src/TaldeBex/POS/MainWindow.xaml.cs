@@ -37,6 +37,7 @@ using Newtonsoft.Json;
 using RawInput_dll;
 using Console = System.Console;
 using Timer = System.Timers.Timer;
+using Configuration = IO.Swagger.Client.Configuration;
 using TaldeBex.POS.Properties;
 using Notifications.Wpf.Core;
 using Point = System.Windows.Point;
