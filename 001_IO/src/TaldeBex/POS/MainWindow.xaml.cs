@@ -190,7 +190,7 @@ public partial class MainWindow
 
         try
         {
-            var status = hub.Status();
+            var status = net2hub.Status();
             var t = status switch
                     {
                         "Connecting" => NotificationType.Information,
