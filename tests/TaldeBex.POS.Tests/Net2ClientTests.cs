@@ -37,10 +37,16 @@ public class Net2ClientTests
     }
 
     [Fact]
-    public async Task A_call_without_the_token_fails()
+    public async Task Calls_without_the_token_without_a_server_or_with_a_bad_url_fail()
     {
         var failure = await Assert.ThrowsAsync<ApiException>(() => new UsersApi(standIn.Url).UsersGetUsersInDepartmentAsync(1));
         Assert.Equal(401, failure.ErrorCode);
+
+        var unreachable = await Assert.ThrowsAsync<ApiException>(() => new UsersApi("http://127.0.0.1:1").UsersGetUsersInDepartmentAsync(1));
+        Assert.Equal(0, unreachable.ErrorCode);
+
+        // OnLoaded reports a Net2 URL that this setter refuses.
+        Assert.ThrowsAny<UriFormatException>(() => Configuration.Default.BasePath = "not a url");
     }
 
     [Fact]
