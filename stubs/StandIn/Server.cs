@@ -26,8 +26,7 @@ public static class Server
         var app = builder.Build();
         foreach (var url in (app.Configuration["Urls"] ?? "http://localhost:5080").Split(';'))
         {
-            var host = new Uri(url).Host;
-            if (host != "localhost" && !System.Net.IPAddress.IsLoopback(System.Net.IPAddress.Parse(host)))
+            if (!new Uri(url).IsLoopback)
                 throw new ArgumentException($"The stand-in listens on loopback only, not on {url}");
             app.Urls.Add(url);
         }
