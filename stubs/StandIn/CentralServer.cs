@@ -1,6 +1,7 @@
 // Stand-in for the club's central server: staff sign-in, terminal registration, the settings a
 // terminal posts, its member list, the till page and the /notificationhub SignalR hub. The
-// /standin/... routes push a gate opening or a receipt to a terminal, as the club's staff would.
+// /standin/... routes show what a terminal last reported and push a gate opening or a receipt to
+// it, as the club's staff would.
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
 
@@ -54,9 +55,7 @@ public static class CentralServer
                 state.PermanentTokens[permanent] = true;
             }
 
-            var access = StandInState.NewToken();
-            state.AccessTokens[access] = true;
-            return Results.Json(new JsonObject { ["access_token"] = access, ["permenant_token"] = permanent });
+            return Results.Json(new JsonObject { ["access_token"] = StandInState.NewToken(), ["permenant_token"] = permanent });
         });
 
         app.MapPost("/terminal/register", (RegisterRequest request, StandInState state) =>
@@ -82,6 +81,9 @@ public static class CentralServer
         });
 
         app.MapGet("/Terminal/Till", () => Results.Content(TillPage, "text/html"));
+
+        app.MapGet("/standin/terminals/{terminalId}", (string terminalId, StandInState state) =>
+            state.Terminals.TryGetValue(terminalId, out var terminal) ? Results.Json(terminal) : Results.NotFound());
 
         app.MapPost("/standin/terminals/{terminalId}/opengate", (string terminalId, string code, StandInState state, IHubContext<NotificationHub> hub) =>
             SendToTerminal(terminalId, "openGate", code, state, hub));

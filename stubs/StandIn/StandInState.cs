@@ -82,7 +82,6 @@ public class StandInState
     public List<PosMember> Members { get; }
 
     // Central server
-    public ConcurrentDictionary<string, bool> AccessTokens { get; } = new();
     public ConcurrentDictionary<string, bool> PermanentTokens { get; } = new();
     public ConcurrentDictionary<string, Terminal> Terminals { get; } = new();
 
