@@ -19,19 +19,17 @@ namespace IO.Swagger.Client
             ContractResolver = new CamelCasePropertyNamesContractResolver()
         };
 
+        // The RestSharp client that carries the requests.
+        private readonly RestClient restClient;
+
         /// <summary>
         /// Creates a client for the server at basePath. A base path that is not an absolute URL throws.
         /// </summary>
         /// <param name="basePath">The base path, e.g. http://localhost:8080</param>
         public ApiClient(String basePath)
         {
-            RestClient = new RestClient(new RestClientOptions(basePath));
+            restClient = new RestClient(new RestClientOptions(basePath));
         }
-
-        /// <summary>
-        /// The RestSharp client that carries the requests.
-        /// </summary>
-        public RestClient RestClient { get; set; }
 
         private RestRequest PrepareRequest(
             String path, Method method, List<KeyValuePair<String, String>> queryParams, Object postBody,
@@ -73,7 +71,7 @@ namespace IO.Swagger.Client
             String contentType)
         {
             var request = PrepareRequest(path, method, queryParams, postBody, headerParams, formParams, fileParams, pathParams, contentType);
-            return RestClient.Execute(request);
+            return restClient.Execute(request);
         }
 
         /// <summary>
@@ -87,7 +85,7 @@ namespace IO.Swagger.Client
             String contentType)
         {
             var request = PrepareRequest(path, method, queryParams, postBody, headerParams, formParams, fileParams, pathParams, contentType);
-            return await RestClient.ExecuteAsync(request);
+            return await restClient.ExecuteAsync(request);
         }
 
         /// <summary>
@@ -103,9 +101,6 @@ namespace IO.Swagger.Client
         /// </summary>
         public object Deserialize(RestResponse response, Type type)
         {
-            if (type == typeof(String))
-                return response.Content;
-
             return JsonConvert.DeserializeObject(response.Content ?? "", type);
         }
 
