@@ -34,7 +34,7 @@ namespace TaldeBex.POS
                 // Auto sign in
                 try
                 {
-                    PerformLogin(null, null, appData.PermenantToken);
+                    Task.Run(() => PerformLogin(null, null, appData.PermenantToken));
                 }
                 catch (Exception)
                 {
