@@ -150,21 +150,21 @@ namespace TaldeBex.POS.Printer
             float contentWidth = 270;
             float contentHeight = 0;
 
-            Font titleFont = new Font("Arial", 12, FontStyle.Bold);
-            Font headerFont = new Font("Arial", 10, FontStyle.Regular);
-            Font receiptFont = new Font("Courier New", 10, FontStyle.Regular);
+            using Font titleFont = new Font("Arial", 12, FontStyle.Bold);
+            using Font headerFont = new Font("Arial", 10, FontStyle.Regular);
+            using Font receiptFont = new Font("Courier New", 10, FontStyle.Regular);
 
-            SolidBrush drawBrush = new SolidBrush(Color.Black);
+            using SolidBrush drawBrush = new SolidBrush(Color.Black);
 
-            StringFormat title = new StringFormat { Alignment = StringAlignment.Center };
-            StringFormat alignLeft = new StringFormat { Alignment = StringAlignment.Near };
-            StringFormat alignRight = new StringFormat { Alignment = StringAlignment.Far };
+            using StringFormat title = new StringFormat { Alignment = StringAlignment.Center };
+            using StringFormat alignLeft = new StringFormat { Alignment = StringAlignment.Near };
+            using StringFormat alignRight = new StringFormat { Alignment = StringAlignment.Far };
 
             if (receipt.Logo != null)
             {
                 try
                 {
-                    var logo = getBitmapFromURL(receipt.Logo);
+                    using var logo = getBitmapFromURL(receipt.Logo);
 
                     yPos = PrintImage(e, logo, contentWidth, leftMargin, yPos);
                 }
@@ -182,7 +182,7 @@ namespace TaldeBex.POS.Printer
                     case ReceiptItemType.Image:
                         try
                         {
-                            var image = getBitmapFromURL(item.Content);
+                            using var image = getBitmapFromURL(item.Content);
 
                             yPos = PrintImage(e, image, contentWidth, leftMargin, yPos);
                         }
@@ -190,18 +190,18 @@ namespace TaldeBex.POS.Printer
                         {
                             // Image error
                             e.Graphics.DrawString(item.Content + " cannot be found", receiptFont, drawBrush, new RectangleF(leftMargin, yPos, contentWidth, contentHeight), title);
-                            yPos += e.Graphics.MeasureString(item.Content, receiptFont).Height;
+                            yPos += e.Graphics.MeasureString(item.Content + " cannot be found", receiptFont, (int)contentWidth).Height;
                         }
 
 
                         break;
                     case ReceiptItemType.Title:
                         e.Graphics.DrawString(item.Content, titleFont, drawBrush, new RectangleF(leftMargin, yPos, contentWidth, contentHeight), title);
-                        yPos += e.Graphics.MeasureString(item.Content, titleFont).Height;
+                        yPos += e.Graphics.MeasureString(item.Content, titleFont, (int)contentWidth).Height;
                         break;
                     case ReceiptItemType.Text:
                         e.Graphics.DrawString(item.Content, receiptFont, drawBrush, new RectangleF(leftMargin, yPos, contentWidth, contentHeight), alignLeft);
-                        yPos += e.Graphics.MeasureString(item.Content, receiptFont).Height;
+                        yPos += e.Graphics.MeasureString(item.Content, receiptFont, (int)contentWidth).Height;
                         break;
                 }
             }
@@ -210,9 +210,10 @@ namespace TaldeBex.POS.Printer
         public static Bitmap getBitmapFromURL(string src)
         {
             WebRequest webRequest = WebRequest.Create(src);
-            WebResponse webResponse = webRequest.GetResponse();
-            Stream stream = webResponse.GetResponseStream();
-            return new Bitmap(stream);
+            using WebResponse webResponse = webRequest.GetResponse();
+            using Stream stream = webResponse.GetResponseStream();
+            using Bitmap downloaded = new Bitmap(stream);
+            return new Bitmap(downloaded);
         }
     }    
 }
