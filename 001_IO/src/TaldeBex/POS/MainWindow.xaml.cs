@@ -111,6 +111,11 @@ public partial class MainWindow
     /// gate request and the cache sync therefore never request tokens in parallel.
     /// </summary>
     private static readonly SemaphoreSlim  _authoriseNet2Lock = new(1, 1);
+    /// <summary>
+    /// Lets only one member-list sync run at a time, so overlapping syncs never create the same
+    /// department or door user twice.
+    /// </summary>
+    private readonly SemaphoreSlim  _updateOfflineCacheLock = new(1, 1);
 
     /// <summary>
     /// Live-event hub of the door-control system. It stays null unless a URL, a token and an access
@@ -384,6 +389,7 @@ public partial class MainWindow
     /// </summary>
     private async void CoreWebView2OnNavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
     {
+        cardReaderInput.DelayedTextChanged -= CardReaderInput_TextChanged;
         cardReaderInput.DelayedTextChanged += CardReaderInput_TextChanged;
         
         try
@@ -997,6 +1003,7 @@ public partial class MainWindow
     /// </summary>
     private async Task UpdateOfflineCache()
     {
+        await _updateOfflineCacheLock.WaitAsync();
         using var client = new HttpClient();
         try
         {
@@ -1212,15 +1219,20 @@ public partial class MainWindow
             Notification(NotificationType.Error, "Offline Cache", exception.Message);
             AppData.Log("Offline cache error: " + exception.Message);
         }
+        finally
+        {
+            _updateOfflineCacheLock.Release();
+        }
     }
     
      /// <summary>
      /// Compares the names and the dates exactly as the sync writes them. A user updated in an
-     /// earlier run and unchanged since is skipped. Tokens, PINs and access levels are not
-     /// compared.
+     /// earlier run and unchanged since is skipped. An overdue member always counts as changed, so
+     /// their access is removed. Tokens, PINs and access levels are not compared.
      /// </summary>
      private bool HasUserChanged(PosMember user, User net2User)
      {
+         if (user.Overdue) return true;
          if (net2User.FirstName != user.FirstName) return true;
          if (net2User.LastName != user.LastName) return true;
          if (net2User.ActivateDate != user.Start.Date) return true;
@@ -1269,7 +1281,7 @@ public partial class MainWindow
                     // Matches the membership number or card number against members whose start and
                     // expiry enclose the current UTC time. The first match wins, and a missing
                     // member list counts as no match.
-                    var member = offlineCache.Cache.Members?.FirstOrDefault(x => (x.MembershipNo == code || x.CardNo == code) && x.Start < DateTime.Now.ToUniversalTime() && x.Expiry > DateTime.Now.ToUniversalTime());
+                    var member = offlineCache.Cache?.Members?.FirstOrDefault(x => (x.MembershipNo == code || x.CardNo == code) && x.Start < DateTime.Now.ToUniversalTime() && x.Expiry > DateTime.Now.ToUniversalTime());
                     if (member != null)
                     {
                         Dispatcher.BeginInvoke(new Action(async () =>
