@@ -130,7 +130,7 @@ public partial class MainWindow
     /// </summary>
     public MainWindow()
     {
-        title = $"{AppData.ProductName}{@" "}Welcome Screen{@" "}{Assembly.GetEntryAssembly()?.GetName().Version}";
+        title = $"{AppData.ProductName} Welcome Screen {Assembly.GetEntryAssembly()?.GetName().Version}";
         if (AppData.TestApp) title += " - STAGE TEST VERSION - NOT FOR RELEASE";
 
         Title            = $"{title} - Connecting";
@@ -174,14 +174,14 @@ public partial class MainWindow
             
             // Connecting shows as information, Connected as success, and any other status as an
             // error.
-            var t = status switch
+            var type = status switch
                     {
                         "Connecting" => NotificationType.Information,
                         "Connected"  => NotificationType.Success,
                         _            => NotificationType.Error
                     };
             
-            await Notification(t,$"{AppData.ProductName} Welcome Screen", status);
+            await Notification(type,$"{AppData.ProductName} Welcome Screen", status);
         }
         catch { }
     }
@@ -196,7 +196,7 @@ public partial class MainWindow
         try
         {
             var status = net2hub.Status();
-            var t = status switch
+            var type = status switch
                     {
                         "Connecting" => NotificationType.Information,
                         "Connected"  => NotificationType.Success,
@@ -206,7 +206,7 @@ public partial class MainWindow
             
             if (status == "Connected") await net2hub.Invoke("subscribeToLiveEvents"); 
             
-            await Notification(t,"Net2", status);
+            await Notification(type,"Net2", status);
         }
         catch (Exception e)
         {
@@ -235,7 +235,7 @@ public partial class MainWindow
         ClubBrowser.CoreWebView2.SetVirtualHostNameToFolderMapping("crpos", "", Microsoft.Web.WebView2.Core.CoreWebView2HostResourceAccessKind.Allow);
         ClubBrowser.CoreWebView2.NavigationCompleted+= CoreWebView2OnNavigationCompleted;
         // The page sends check-in and gate requests back through this handler.
-        ClubBrowser.CoreWebView2.WebMessageReceived+= WebMessage;
+        ClubBrowser.CoreWebView2.WebMessageReceived+= CoreWebView2OnWebMessageReceived;
         
         // Navigates to the local check-in page. NavigationCompleted then sends it its setup data.
         TerminalSet();
@@ -305,7 +305,7 @@ public partial class MainWindow
 
                         net2hub = new HubUtilv2("Net2", appData.Net2Url, "eventHubLocal", accessToken);
                         net2hub.StateChanged += this.Net2Hub_StateChanged;
-                        net2hub.On<object>("liveEvents",Net2LiveEvent);
+                        net2hub.On<object>("liveEvents",Net2LiveEventReceived);
                         net2hub.CheckConnection();
                     }
                     catch (Exception e)
@@ -353,17 +353,17 @@ public partial class MainWindow
     /// Turns a door-control live event into a scan. Only the first event in the payload is used:
     /// its token number is padded to the PIN length and passed to HandleInput on the UI thread.
     /// </summary>
-    private void Net2LiveEvent(dynamic t)
+    private void Net2LiveEventReceived(dynamic events)
     {
         AppData.Log("--- Live Event Received ---");
-        AppData.Log("Timestamp: " + t[0].eventTime);
-        AppData.Log("Door Name: " + t[0].areaName);
-        AppData.Log("Event Type: " + t[0].eventType);
-        AppData.Log("Event SubType: " + t[0].eventSubType);
-        AppData.Log("Token Number: " + t[0].tokenNumber);
+        AppData.Log("Timestamp: " + events[0].eventTime);
+        AppData.Log("Door Name: " + events[0].areaName);
+        AppData.Log("Event Type: " + events[0].eventType);
+        AppData.Log("Event SubType: " + events[0].eventSubType);
+        AppData.Log("Token Number: " + events[0].tokenNumber);
         AppData.Log("--- End of Event ---");
 
-        string token = $"{t[0].tokenNumber}";
+        string token = $"{events[0].tokenNumber}";
 
         // Events whose token number is 0 are ignored.
         if (token == "0") return;
@@ -665,15 +665,15 @@ public partial class MainWindow
     /// </summary>
     private void SerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
     {
-        var it = sender as SerialPort;
+        var port = sender as SerialPort;
 
         // Waits 200 ms so more of the message is buffered before ReadExisting takes everything
         // received so far.
         Thread.Sleep(200);
-        var data = it.ReadExisting();
+        var data = port.ReadExisting();
 
         // Only carriage returns at either end are removed here. Other whitespace is stripped later
-        // by RemovePunctuation.
+        // by RemoveWhitespace.
         data = data.Trim('\r');
         HandleInput(data);
     }
@@ -827,7 +827,7 @@ public partial class MainWindow
             // Only logged, next to the numeric form.
             var str = Encoding.UTF8.GetString(accessData, 0, accessData.Length);
 
-            var id = (long)0;
+            long id = 0;
             // Bytes are combined least significant first: UID 01 02 03 04 becomes 0x04030201,
             // which is 67305985.
             for (var i = 0; i < accessData.Length; i++)
@@ -912,7 +912,7 @@ public partial class MainWindow
             // because the gap is measured from the last code sent, not the last one seen.
             if (DateTime.Now.Subtract(lastScan) > TimeSpan.FromSeconds(2))
             {
-                code = RemovePunctuation(code);
+                code = RemoveWhitespace(code);
 
                 if (!string.IsNullOrWhiteSpace(code))
                 {
@@ -920,7 +920,8 @@ public partial class MainWindow
                     if (gateCommand?.StartsWith("FC") == true)
                     {
                         // Example: with gate command FC2, the code 1234 becomes FC2:1234.
-                        // WebMessage splits codes like this at the colon into gate and code.
+                        // CoreWebView2OnWebMessageReceived splits codes like this at the colon
+                        // into gate and code.
                         code = gateCommand+":"+code;
                     }
 
@@ -957,10 +958,10 @@ public partial class MainWindow
     /// </summary>
     private void TillSet()
     {
-        var clubUrl =  $"{AppData.BaseUrl}/Terminal/Till";
+        var tillUrl = $"{AppData.BaseUrl}/Terminal/Till";
         Dispatcher.BeginInvoke(new Action(async () =>
                                           {
-                                              ClubBrowser.Source = new Uri($"{clubUrl}");
+                                              ClubBrowser.Source = new Uri(tillUrl);
                                           }));
     }
 
@@ -968,9 +969,9 @@ public partial class MainWindow
     /// Only removes whitespace and NUL characters: " 12 34\0" becomes "1234", while punctuation
     /// such as "-" stays.
     /// </summary>
-    private static string RemovePunctuation(string punctuatedString)
+    private static string RemoveWhitespace(string text)
     {
-        return new string(punctuatedString.Where(c => !char.IsWhiteSpace(c)).ToArray()).Replace("\0", string.Empty).Trim();
+        return new string(text.Where(c => !char.IsWhiteSpace(c)).ToArray()).Replace("\0", string.Empty).Trim();
     }
 
     /// <summary>
@@ -1027,7 +1028,7 @@ public partial class MainWindow
                     {
                         // Found or created below. This department holds every door user the sync
                         // manages.
-                        Department deparment = null;
+                        Department membersDepartment = null;
 
                         
                         var usersApi      = new UsersApi(appData.Net2Url);
@@ -1036,16 +1037,16 @@ public partial class MainWindow
                         // runs look it up directly.
                         if (appData.Net2DepartmentId == null)
                         {
-                            deparment = new Department("CR Members");
-                            deparment = await usersApi.UsersAddDepartmentAsync(deparment, accessToken);
-                            appData.Net2DepartmentId = deparment.Id;
+                            membersDepartment = new Department("CR Members");
+                            membersDepartment = await usersApi.UsersAddDepartmentAsync(membersDepartment, accessToken);
+                            appData.Net2DepartmentId = membersDepartment.Id;
                             AppData.Save(appData);
                         }
                         else
                         {
                             try
                             {
-                                deparment = await usersApi.UsersGetDepartmentByIdAsync(appData.Net2DepartmentId, accessToken);
+                                membersDepartment = await usersApi.UsersGetDepartmentByIdAsync(appData.Net2DepartmentId, accessToken);
                             }
                             catch (Exception e)
                             {
@@ -1056,7 +1057,7 @@ public partial class MainWindow
                                     AppData.Log("Department: " + department);
                                     if (department.Name == "CR Members")
                                     {
-                                        deparment = department;
+                                        membersDepartment = department;
                                         appData.Net2DepartmentId = department.Id;
                                         AppData.Save(appData);
                                     }
@@ -1064,11 +1065,11 @@ public partial class MainWindow
 
                                 // None was found by name either, so a new department is made and
                                 // its id saved.
-                                if (deparment == null)
+                                if (membersDepartment == null)
                                 {
-                                    deparment = new Department("CR Members");
-                                    deparment = await usersApi.UsersAddDepartmentAsync(deparment, accessToken);
-                                    appData.Net2DepartmentId = deparment.Id;
+                                    membersDepartment = new Department("CR Members");
+                                    membersDepartment = await usersApi.UsersAddDepartmentAsync(membersDepartment, accessToken);
+                                    appData.Net2DepartmentId = membersDepartment.Id;
                                     AppData.Save(appData);
                                 }
                             }
@@ -1078,7 +1079,7 @@ public partial class MainWindow
 
                         // Door users already in the department. Those matched to a member are
                         // taken out below, so whatever remains has no member in the list.
-                        var storedUsers = await usersApi.UsersGetUsersInDepartmentAsync(deparment.Id, accessToken);
+                        var storedUsers = await usersApi.UsersGetUsersInDepartmentAsync(membersDepartment.Id, accessToken);
                         foreach (var user in offlineCache.Cache.Members)
                         {
                             try
@@ -1102,7 +1103,7 @@ public partial class MainWindow
                                                         new List<CustomFieldValue>{new CustomFieldValue(1, user.Id)},
                                                         new DoorAccessPermissionSet(new List<int?> { appData.Net2AccessLevel }, new List<DoorAccessRight>()));
                                     net2user = await usersApi.UsersCreateUserAsync(net2user, accessToken);
-                                    await usersApi.UsersUpdateUserDepartmentsAsync(net2user.Id, deparment, accessToken);
+                                    await usersApi.UsersUpdateUserDepartmentsAsync(net2user.Id, membersDepartment, accessToken);
                                 }
 
                                 if (HasUserChanged(user, net2user))
@@ -1148,7 +1149,7 @@ public partial class MainWindow
                                             // unchanged.
                                             if (!string.IsNullOrEmpty(user.MembershipNo) && user.MembershipNo.Length >= pinLength)
                                             {
-                                                net2user.Pin = user.MembershipNo.AsSpan(0, (int)pinLength).ToString();
+                                                net2user.Pin = user.MembershipNo.AsSpan(0, pinLength).ToString();
                                             }
                                             break;
                                         case PinType.MembershipNoAsToken:
@@ -1258,7 +1259,7 @@ public partial class MainWindow
     /// Handles JSON messages posted by the page. checkin looks the code up in the offline member
     /// list and reports the result to the page; opengate asks for a gate.
     /// </summary>
-    private void WebMessage(object sender, Microsoft.Web.WebView2.Core.CoreWebView2WebMessageReceivedEventArgs args)
+    private void CoreWebView2OnWebMessageReceived(object sender, Microsoft.Web.WebView2.Core.CoreWebView2WebMessageReceivedEventArgs args)
     {
         var message = JsonConvert.DeserializeObject<WebMessage>(args.WebMessageAsJson);
         if (message != null)
