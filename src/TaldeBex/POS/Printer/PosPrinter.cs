@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
 
 
@@ -52,8 +51,7 @@ namespace TaldeBex.POS.Printer
                 return;
             }
 
-            IntPtr p = new IntPtr(0);
-            p = Marshal.AllocCoTaskMem(codeOpenCashDrawer.Length);
+            IntPtr p = Marshal.AllocCoTaskMem(codeOpenCashDrawer.Length);
             Marshal.Copy(codeOpenCashDrawer, 0, p, codeOpenCashDrawer.Length);
             RawPrinterHelper.SendBytesToPrinter(selectedPrinter, p, codeOpenCashDrawer.Length);
             Marshal.FreeCoTaskMem(p);
@@ -98,12 +96,12 @@ namespace TaldeBex.POS.Printer
 
         private static float PrintImage(PrintPageEventArgs e, Bitmap image, float maxWidth, float x, float y)
         {
-            float percentToCenter = 0;
+            float offsetToCenter = 0;
             float imageWidth = image.Width;
             float imageHeight = image.Height;
             if (maxWidth > imageWidth)
             {
-                percentToCenter = (maxWidth - imageWidth) / 2f;
+                offsetToCenter = (maxWidth - imageWidth) / 2f;
             }
             else if (imageWidth > maxWidth)
             {
@@ -111,7 +109,7 @@ namespace TaldeBex.POS.Printer
                 imageWidth = (int)(image.Width * scale);
                 imageHeight = (int)(image.Height * scale);
             }
-            e.Graphics.DrawImage(image, new RectangleF(x + percentToCenter, y, imageWidth, imageHeight));
+            e.Graphics.DrawImage(image, new RectangleF(x + offsetToCenter, y, imageWidth, imageHeight));
 
 
             y = y + imageHeight + 10;
