@@ -1,9 +1,3 @@
-using System.Net.Sockets;
-using Microsoft.AspNetCore.SignalR.Client;
-using Microsoft.AspNetCore.Http.Connections;
-using Microsoft.AspNetCore.Http.Connections.Client;
-
-
 namespace TaldeBex.POS
 {
     public class Net2LiveEvent

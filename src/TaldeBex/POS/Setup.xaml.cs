@@ -91,8 +91,7 @@ namespace TaldeBex.POS
             try
             {
                 var obj = ApiHelper.Get("/token", JsonConvert.SerializeObject(loginDto));
-                string newToken = obj.GetValue("access_token").ToString();
-                appData.AuthToken = newToken;
+                appData.AuthToken = obj.GetValue("access_token").ToString();
                 appData.PermenantToken = obj.GetValue("permenant_token").ToString();
 
                 var newTerminal = new TerminalRegisterDto

@@ -1,5 +1,3 @@
-using TaldeBex.Shared;
-
 namespace TaldeBex.POS
 {
     public class TerminalRegisterDto
